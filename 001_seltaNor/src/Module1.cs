@@ -37,7 +37,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bhx((std.jh*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bhx((std.jh*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 264;
             }
@@ -53,8 +53,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bhu(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bhw((std.jh*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 264));
+            bhu(self, (pribeniaLoadCombItem*)*(int*)((long)self + 8), (pribeniaLoadCombItem*)*(int*)((long)self + 12));
+            bhw((std.jh*)((long)self + 4), (pribeniaLoadCombItem*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 264));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -119,7 +119,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bie((std.jl*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bie((std.jl*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 24;
             }
@@ -135,8 +135,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bia(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bid((std.jl*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 24));
+            bia(self, (pribeniaNodalLoad*)*(int*)((long)self + 8), (pribeniaNodalLoad*)*(int*)((long)self + 12));
+            bid((std.jl*)((long)self + 4), (pribeniaNodalLoad*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 24));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -213,7 +213,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bil((std.jp*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bil((std.jp*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 40;
             }
@@ -229,8 +229,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bih(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bik((std.jp*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 40));
+            bih(self, (pribeniaPointLoad*)*(int*)((long)self + 8), (pribeniaPointLoad*)*(int*)((long)self + 12));
+            bik((std.jp*)((long)self + 4), (pribeniaPointLoad*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 40));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -302,7 +302,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bis((std.jt*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bis((std.jt*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 56;
             }
@@ -318,8 +318,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bio(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bir((std.jt*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 56));
+            bio(self, (pribeniaLineLoad*)*(int*)((long)self + 8), (pribeniaLineLoad*)*(int*)((long)self + 12));
+            bir((std.jt*)((long)self + 4), (pribeniaLineLoad*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 56));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -391,7 +391,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = biz((std.jx*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)biz((std.jx*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 24;
             }
@@ -407,8 +407,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            biv(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            biy((std.jx*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 24));
+            biv(self, (pribeniaShellLoad*)*(int*)((long)self + 8), (pribeniaShellLoad*)*(int*)((long)self + 12));
+            biy((std.jx*)((long)self + 4), (pribeniaShellLoad*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 24));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -480,7 +480,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bjg((std.kb*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bjg((std.kb*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 48;
             }
@@ -496,8 +496,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bjc(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bjf((std.kb*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 48));
+            bjc(self, (pribeniaAreaload*)*(int*)((long)self + 8), (pribeniaAreaload*)*(int*)((long)self + 12));
+            bjf((std.kb*)((long)self + 4), (pribeniaAreaload*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 48));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -617,7 +617,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bjq((std.lj*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bjq((std.lj*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 320;
             }
@@ -633,8 +633,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bjm(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bjp((std.lj*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 320));
+            bjm(self, (pribeniaMaterial*)*(int*)((long)self + 8), (pribeniaMaterial*)*(int*)((long)self + 12));
+            bjp((std.lj*)((long)self + 4), (pribeniaMaterial*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 320));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -695,7 +695,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bjx((std.ln*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bjx((std.ln*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 352;
             }
@@ -711,8 +711,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bjt(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bjw((std.ln*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 352));
+            bjt(self, (pribeniaSection*)*(int*)((long)self + 8), (pribeniaSection*)*(int*)((long)self + 12));
+            bjw((std.ln*)((long)self + 4), (pribeniaSection*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 352));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -773,7 +773,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bke((std.ls*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bke((std.ls*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 272;
             }
@@ -789,8 +789,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bka(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bkd((std.ls*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 272));
+            bka(self, (pribeniaThickness*)*(int*)((long)self + 8), (pribeniaThickness*)*(int*)((long)self + 12));
+            bkd((std.ls*)((long)self + 4), (pribeniaThickness*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 272));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -851,7 +851,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bkl((std.lw*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bkl((std.lw*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 72;
             }
@@ -867,8 +867,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bkh(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bkk((std.lw*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 72));
+            bkh(self, (pribeniaSupport*)*(int*)((long)self + 8), (pribeniaSupport*)*(int*)((long)self + 12));
+            bkk((std.lw*)((long)self + 4), (pribeniaSupport*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 72));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -929,7 +929,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bks((std.ma*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bks((std.ma*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 80;
             }
@@ -945,8 +945,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bko(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bkr((std.ma*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 80));
+            bko(self, (pribeniaSpring*)*(int*)((long)self + 8), (pribeniaSpring*)*(int*)((long)self + 12));
+            bkr((std.ma*)((long)self + 4), (pribeniaSpring*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 80));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -1007,7 +1007,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = bkz((std.me*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)bkz((std.me*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 136;
             }
@@ -1023,8 +1023,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            bkv(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            bky((std.me*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 136));
+            bkv(self, (pribeniaRelease*)*(int*)((long)self + 8), (pribeniaRelease*)*(int*)((long)self + 12));
+            bky((std.me*)((long)self + 4), (pribeniaRelease*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 136));
         }
 
         *(int*)((long)self + 8) = 0;
@@ -1085,7 +1085,7 @@ internal partial class Module1
             }
             else
             {
-                *(int*)((long)self + 8) = blg((std.mi*)((long)self + 4), _Capacity);
+                *(int*)((long)self + 8) = (int)blg((std.mi*)((long)self + 4), _Capacity);
                 *(int*)((long)self + 12) = *(int*)((long)self + 8);
                 *(int*)((long)self + 16) = *(int*)((long)self + 8) + (int)_Capacity * 40;
             }
@@ -1101,8 +1101,8 @@ internal partial class Module1
         if (*(int*)((long)self + 8) != 0)
         {
             crn((std._Container_base*)self);
-            blc(self, *(int*)((long)self + 8), *(int*)((long)self + 12));
-            blf((std.mi*)((long)self + 4), *(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 40));
+            blc(self, (pribeniaNode*)*(int*)((long)self + 8), (pribeniaNode*)*(int*)((long)self + 12));
+            blf((std.mi*)((long)self + 4), (pribeniaNode*)*(int*)((long)self + 8), (uint)((*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 40));
         }
 
         *(int*)((long)self + 8) = 0;
