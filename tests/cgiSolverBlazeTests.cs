@@ -58,7 +58,7 @@ public class cgiSolverBlazeTests
     {
         cgiCaseLoadCli loads = new cgiCaseLoadCli();
         loads.addNodalLoad(Nodal(2, -10, 1));
-        cgiSolverBlazeClass M = Model(10, 0, "111001", "010000", 0, 10, loads);
+        cgiSolverBlazeClass M = Model(10, 0, "111001", "010000", 0, 10, false, loads);
         cgiLoadCombCli comb = new cgiLoadCombCli();
         comb.setLoadComb("Comb1", false, true);
         comb.addLoadCombItem("Live", 1);
@@ -71,7 +71,7 @@ public class cgiSolverBlazeTests
             case "model type": M.setModelType(2); break;
             case "unstable": M.setSupports(new List<cgiSupportCli> { Support(1, "010000", 0), Support(2, "010000", 0) }); break;
         }
-        Assert.True(Model(10, 0, "111001", "010000", 0, 10, loads).runStaticAnalysis());
+        Assert.True(Model(10, 0, "111001", "010000", 0, 10, false, loads).runStaticAnalysis());
         StringWriter console = new StringWriter();
         TextWriter output = Console.Out;
         Console.SetOut(console);
@@ -94,8 +94,8 @@ public class cgiSolverBlazeTests
         cgiCaseLoadCli loads = new cgiCaseLoadCli();
         loads.addNodalLoad(Nodal(2, -200, 1));
         loads.addNodalLoad(Nodal(2, 1, 0));
-        Assert.False(Model(0, 10, "111001", null, 0, 1, loads, true).runStaticAnalysis());
-        cgiSolverBlazeClass M = Model(0, 10, "111001", null, 0, 20, loads, true);
+        Assert.False(Model(0, 10, "111001", null, 0, 1, true, loads).runStaticAnalysis());
+        cgiSolverBlazeClass M = Model(0, 10, "111001", null, 0, 20, true, loads);
         string report = Report(M, "pdelta");
         Assert.Equal(1 / (3 * 29000 * 100 / Math.Pow(120, 3) - 200.0 / 120), Row(report, "Comb1", "Node displacements", 2)[1], 3);
         Assert.Equal(1 * 10 + 200 * Row(report, "Comb1", "Node displacements", 2)[1] / 12, Row(report, "Comb1", "Support reactions", 1)[3], 3);
@@ -108,7 +108,7 @@ public class cgiSolverBlazeTests
         absolute.addPointLoad(Point(1, 0, -10, 2.5, 1));
         cgiCaseLoadCli relative = new cgiCaseLoadCli();
         relative.addPointLoad(Point(1, 1, -10, 0.75, 1));
-        string report = Report(Model(6, 8, "111000", "011000", 0, 10, absolute, relative), "point");
+        string report = Report(Model(6, 8, "111000", "011000", 0, 10, false, absolute, relative), "point");
         Assert.Equal(new[] { 0, 7.5 }, Row(report, "Comb1", "Support reactions", 1).Skip(1).Take(2).Select(x => Math.Round(x, 6)));
         Assert.Equal(2.5, Row(report, "Comb1", "Support reactions", 2)[2], 6);
         Assert.Equal(new[] { 0, 2.5 }, Row(report, "Comb2", "Support reactions", 1).Skip(1).Take(2).Select(x => Math.Round(x, 6)));
@@ -120,7 +120,7 @@ public class cgiSolverBlazeTests
     {
         cgiCaseLoadCli loads = new cgiCaseLoadCli();
         loads.addNodalLoad(Nodal(2, -10, 1));
-        string report = Report(Model(10, 0, "111001", "000000", 5, 10, loads), "spring");
+        string report = Report(Model(10, 0, "111001", "000000", 5, 10, false, loads), "spring");
         double d = -10 / (3 * 29000 * 100 / Math.Pow(120, 3) + 5);
         Assert.Equal(d, Row(report, "Comb1", "Node displacements", 2)[2], 5);
         Assert.Equal(-5 * d, Row(report, "Comb1", "Support reactions", 2)[2], 4);
@@ -131,12 +131,12 @@ public class cgiSolverBlazeTests
     {
         cgiCaseLoadCli loads = new cgiCaseLoadCli();
         loads.addNodalLoad(Nodal(2, -10, 1));
-        cgiSolverBlazeClass M = Model(10, 0, "111001", "010000", 0, 10, loads);
+        cgiSolverBlazeClass M = Model(10, 0, "111001", "010000", 0, 10, false, loads);
         Assert.True(M.runStaticAnalysis());
         Assert.False(M.runReport());
         Assert.False(M.saveDocument(Path.Combine(folder, "missing", "html.r3a")));
         Assert.False(M.runReport());
-        M = Model(10, 0, "111001", "010000", 0, 10, loads);
+        M = Model(10, 0, "111001", "010000", 0, 10, false, loads);
         Assert.True(M.saveDocument(Path.Combine(folder, "html.r3a")));
         Assert.False(M.runReport());
         cgiReportOptionsCli options = new cgiReportOptionsCli();
@@ -151,17 +151,7 @@ public class cgiSolverBlazeTests
         Assert.DoesNotContain("Node displacements", html);
     }
 
-    private static cgiSolverBlazeClass Model(double x2, double y2, string support1, string support2, double spring2, int maxIterations, cgiCaseLoadCli loads, bool pDelta = false)
-    {
-        return Model(x2, y2, support1, support2, spring2, maxIterations, new[] { loads }, pDelta);
-    }
-
-    private static cgiSolverBlazeClass Model(double x2, double y2, string support1, string support2, double spring2, int maxIterations, params cgiCaseLoadCli[] caseLoads)
-    {
-        return Model(x2, y2, support1, support2, spring2, maxIterations, caseLoads, false);
-    }
-
-    private static cgiSolverBlazeClass Model(double x2, double y2, string support1, string support2, double spring2, int maxIterations, cgiCaseLoadCli[] caseLoads, bool pDelta)
+    private static cgiSolverBlazeClass Model(double x2, double y2, string support1, string support2, double spring2, int maxIterations, bool pDelta, params cgiCaseLoadCli[] caseLoads)
     {
         cgiSolverBlazeClass M = new cgiSolverBlazeClass();
         M.createStructure();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using result = (string name, System.Collections.Generic.List<double[]> displacements, System.Collections.Generic.List<double[]> reactions, System.Collections.Generic.List<double[]> forces);
 
 namespace cgiSolverBlazeCli
 {
@@ -19,7 +20,7 @@ namespace cgiSolverBlazeCli
 
         private static readonly int[] planeDof = { 0, 1, -1, -1, -1, 2 };
 
-        private List<(string name, List<double[]> displacements, List<double[]> reactions, List<double[]> forces)> results;
+        private List<result> results;
 
         public bool runStaticAnalysis()
         {
@@ -36,7 +37,7 @@ namespace cgiSolverBlazeCli
             }
         }
 
-        private List<(string, List<double[]>, List<double[]>, List<double[]>)> analyze()
+        private List<result> analyze()
         {
             if (modelType != 1)
             {
@@ -57,7 +58,8 @@ namespace cgiSolverBlazeCli
                 member a = new member { id = b->id, i = find(nodeIndex, b->nodeI, "Beam " + b->id + ": node"), j = find(nodeIndex, b->nodeJ, "Beam " + b->id + ": node") };
                 double dx = 12 * (nodes[a.j].x - nodes[a.i].x);
                 double dy = 12 * (nodes[a.j].y - nodes[a.i].y);
-                double c = dx / (a.L = Math.Sqrt(dx * dx + dy * dy));
+                a.L = Math.Sqrt(dx * dx + dy * dy);
+                double c = dx / a.L;
                 double s = dy / a.L;
                 a.EA = material->E * section->A;
                 a.EI = material->E * section->Izz;
@@ -96,7 +98,7 @@ namespace cgiSolverBlazeCli
                 loadCaseIndex.TryAdd(new string(loadCases[k].name), k);
             }
             Dictionary<int, int> beamIndex = index(&beams->id, members.Length, sizeof(pribeniaBeam));
-            var solved = new List<(string, List<double[]>, List<double[]>, List<double[]>)>();
+            List<result> solved = new List<result>();
             pribeniaLoadComb* loadCombinations = first<pribeniaLoadComb>(&m->loadCombinations);
             for (int k = 0; k < count<pribeniaLoadComb>(&m->loadCombinations); k++)
             {

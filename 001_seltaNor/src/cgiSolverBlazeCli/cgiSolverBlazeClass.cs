@@ -146,71 +146,66 @@ namespace cgiSolverBlazeCli
             w.WriteLine("[model type]");
             w.WriteLine(modelType);
             w.WriteLine("[materials]");
-            pribeniaMaterial* materials = first<pribeniaMaterial>(&m->materials);
             for (int i = 0; i < count<pribeniaMaterial>(&m->materials); i++)
             {
-                w.WriteLine(Invariant($"{materials[i].id}\t{new string(materials[i].name)}\t{materials[i].E}\t{materials[i].nu}\t{materials[i].density}"));
+                pribeniaMaterial* p = first<pribeniaMaterial>(&m->materials) + i;
+                w.WriteLine(Invariant($"{p->id}\t{new string(p->name)}\t{p->E}\t{p->nu}\t{p->density}"));
             }
             w.WriteLine("[sections]");
-            pribeniaSection* sections = first<pribeniaSection>(&m->sections);
             for (int i = 0; i < count<pribeniaSection>(&m->sections); i++)
             {
-                pribeniaSection* s = sections + i;
-                w.WriteLine(Invariant($"{s->id}\t{new string(s->name)}\t{s->A}\t{s->Asy}\t{s->Asz}\t{s->Izz}\t{s->Iyy}\t{s->J}"));
+                pribeniaSection* p = first<pribeniaSection>(&m->sections) + i;
+                w.WriteLine(Invariant($"{p->id}\t{new string(p->name)}\t{p->A}\t{p->Asy}\t{p->Asz}\t{p->Izz}\t{p->Iyy}\t{p->J}"));
             }
             w.WriteLine("[nodes]");
-            pribeniaNode* nodes = first<pribeniaNode>(&m->nodes);
             for (int i = 0; i < count<pribeniaNode>(&m->nodes); i++)
             {
-                w.WriteLine(Invariant($"{nodes[i].id}\t{nodes[i].x}\t{nodes[i].y}\t{nodes[i].z}"));
+                pribeniaNode* p = first<pribeniaNode>(&m->nodes) + i;
+                w.WriteLine(Invariant($"{p->id}\t{p->x}\t{p->y}\t{p->z}"));
             }
             w.WriteLine("[beams]");
-            pribeniaBeam* beams = first<pribeniaBeam>(&m->beams);
             for (int i = 0; i < count<pribeniaBeam>(&m->beams); i++)
             {
-                pribeniaBeam* b = beams + i;
-                w.WriteLine(Invariant($"{b->id}\t{b->nodeI}\t{b->nodeJ}\t{b->material}\t{b->section}\t{b->rotation}"));
+                pribeniaBeam* p = first<pribeniaBeam>(&m->beams) + i;
+                w.WriteLine(Invariant($"{p->id}\t{p->nodeI}\t{p->nodeJ}\t{p->material}\t{p->section}\t{p->rotation}"));
             }
             w.WriteLine("[supports]");
-            pribeniaSupport* supports = first<pribeniaSupport>(&m->supports);
             for (int i = 0; i < count<pribeniaSupport>(&m->supports); i++)
             {
-                pribeniaSupport* s = supports + i;
-                w.WriteLine(Invariant($"{s->node}\t{new string(s->dofs, 0, 6)}\t{s->springs[0]}\t{s->springs[1]}\t{s->springs[2]}\t{s->springs[3]}\t{s->springs[4]}\t{s->springs[5]}"));
+                pribeniaSupport* p = first<pribeniaSupport>(&m->supports) + i;
+                w.WriteLine(Invariant($"{p->node}\t{new string(p->dofs, 0, 6)}\t{p->springs[0]}\t{p->springs[1]}\t{p->springs[2]}\t{p->springs[3]}\t{p->springs[4]}\t{p->springs[5]}"));
             }
             w.WriteLine("[load cases]");
-            pribeniaLoadCase* loadCases = first<pribeniaLoadCase>(&m->loadCases);
             for (int i = 0; i < count<pribeniaLoadCase>(&m->loadCases); i++)
             {
-                w.WriteLine(Invariant($"{loadCases[i].id}\t{new string(loadCases[i].name)}\t{new string(loadCases[i].category)}\t{loadCases[i].active}"));
+                pribeniaLoadCase* p = first<pribeniaLoadCase>(&m->loadCases) + i;
+                w.WriteLine(Invariant($"{p->id}\t{new string(p->name)}\t{new string(p->category)}\t{p->active}"));
             }
             w.WriteLine("[load combinations]");
-            pribeniaLoadComb* loadCombinations = first<pribeniaLoadComb>(&m->loadCombinations);
             for (int i = 0; i < count<pribeniaLoadComb>(&m->loadCombinations); i++)
             {
-                pribeniaLoadComb* c = loadCombinations + i;
-                w.WriteLine(Invariant($"{new string(c->name)}\t{c->pDelta}\t{c->active}"));
-                pribeniaLoadCombItem* items = first<pribeniaLoadCombItem>(&c->items);
-                for (int j = 0; j < count<pribeniaLoadCombItem>(&c->items); j++)
+                pribeniaLoadComb* p = first<pribeniaLoadComb>(&m->loadCombinations) + i;
+                w.WriteLine(Invariant($"{new string(p->name)}\t{p->pDelta}\t{p->active}"));
+                for (int j = 0; j < count<pribeniaLoadCombItem>(&p->items); j++)
                 {
-                    w.WriteLine(Invariant($"\t{new string(items[j].loadCase)}\t{items[j].factor}"));
+                    pribeniaLoadCombItem* item = first<pribeniaLoadCombItem>(&p->items) + j;
+                    w.WriteLine(Invariant($"\t{new string(item->loadCase)}\t{item->factor}"));
                 }
             }
             w.WriteLine("[loads]");
-            pribeniaCaseLoad* caseLoads = first<pribeniaCaseLoad>(&m->caseLoads);
             for (int i = 0; i < count<pribeniaCaseLoad>(&m->caseLoads); i++)
             {
-                w.WriteLine(i < count<pribeniaLoadCase>(&m->loadCases) ? new string(loadCases[i].name) : "");
-                pribeniaNodalLoad* nodalLoads = first<pribeniaNodalLoad>(&caseLoads[i].nodalLoads);
-                for (int j = 0; j < count<pribeniaNodalLoad>(&caseLoads[i].nodalLoads); j++)
+                pribeniaCaseLoad* p = first<pribeniaCaseLoad>(&m->caseLoads) + i;
+                w.WriteLine(i < count<pribeniaLoadCase>(&m->loadCases) ? new string(first<pribeniaLoadCase>(&m->loadCases)[i].name) : "");
+                for (int j = 0; j < count<pribeniaNodalLoad>(&p->nodalLoads); j++)
                 {
-                    w.WriteLine(Invariant($"\tnodal\t{nodalLoads[j].node}\t{nodalLoads[j].value}\t{nodalLoads[j].direction}"));
+                    pribeniaNodalLoad* load = first<pribeniaNodalLoad>(&p->nodalLoads) + j;
+                    w.WriteLine(Invariant($"\tnodal\t{load->node}\t{load->value}\t{load->direction}"));
                 }
-                pribeniaPointLoad* pointLoads = first<pribeniaPointLoad>(&caseLoads[i].pointLoads);
-                for (int j = 0; j < count<pribeniaPointLoad>(&caseLoads[i].pointLoads); j++)
+                for (int j = 0; j < count<pribeniaPointLoad>(&p->pointLoads); j++)
                 {
-                    pribeniaPointLoad* p = pointLoads + j;
-                    w.WriteLine(Invariant($"\tpoint\t{p->beam}\t{p->relative}\t{p->value}\t{p->location}\t{p->direction}"));
+                    pribeniaPointLoad* load = first<pribeniaPointLoad>(&p->pointLoads) + j;
+                    w.WriteLine(Invariant($"\tpoint\t{load->beam}\t{load->relative}\t{load->value}\t{load->location}\t{load->direction}"));
                 }
             }
             w.WriteLine("[analysis options]");
