@@ -102,21 +102,50 @@ public class cgiSolverBlazeTests
     }
 
     [Fact]
-    public void PointLoadsStandAtAnAbsoluteOrRelativeLocationAlongAnInclinedBeam()
+    public void PointLoadsAndMomentsStandAtAnAbsoluteOrRelativeLocationAlongAnInclinedBeam()
     {
         cgiCaseLoadCli absolute = new cgiCaseLoadCli();
         absolute.addPointLoad(Point(1, 0, -10, 2.5, 1));
         cgiCaseLoadCli relative = new cgiCaseLoadCli();
         relative.addPointLoad(Point(1, 1, -10, 0.75, 1));
-        string report = Report(Model(6, 8, "111000", "011000", 0, 10, false, absolute, relative), "point");
+        cgiCaseLoadCli moments = new cgiCaseLoadCli();
+        moments.addPointLoad(Point(1, 1, 12, 0.5, 5));
+        moments.addNodalLoad(Nodal(2, 12, 5));
+        string report = Report(Model(6, 8, "111000", "011000", 0, 10, false, absolute, relative, moments), "point");
         Assert.Equal(new[] { 0, 7.5 }, Row(report, "Comb1", "Support reactions", 1).Skip(1).Take(2).Select(x => Math.Round(x, 6)));
         Assert.Equal(2.5, Row(report, "Comb1", "Support reactions", 2)[2], 6);
         Assert.Equal(new[] { 0, 2.5 }, Row(report, "Comb2", "Support reactions", 1).Skip(1).Take(2).Select(x => Math.Round(x, 6)));
         Assert.Equal(7.5, Row(report, "Comb2", "Support reactions", 2)[2], 6);
+        Assert.Equal(new[] { 4.0, -4.0 }, new[] { Row(report, "Comb3", "Support reactions", 1)[2], Row(report, "Comb3", "Support reactions", 2)[2] }.Select(x => Math.Round(x, 6)));
     }
 
     [Fact]
-    public void SpringSupportCarriesItsShareOfTheLoad()
+    public void ActiveCombinationsSumTheFactoredLoadsOfActiveCases()
+    {
+        cgiCaseLoadCli loads = new cgiCaseLoadCli();
+        loads.addNodalLoad(Nodal(2, -10, 1));
+        cgiSolverBlazeClass M = Model(10, 0, "111001", "010000", 0, 10, false, loads, loads);
+        cgiLoadCombCli sum = new cgiLoadCombCli();
+        sum.setLoadComb("Sum", false, true);
+        sum.addLoadCombItem("Case1", 2);
+        sum.addLoadCombItem("Case2", -0.5);
+        cgiLoadCombCli off = new cgiLoadCombCli();
+        off.setLoadComb("Off", false, false);
+        off.addLoadCombItem("Case1", 1);
+        M.setLoadCombinations(new List<cgiLoadCombCli> { sum, off });
+        string report = Report(M, "sum");
+        Assert.Equal(15, Row(report, "Sum", "Support reactions", 2)[2], 6);
+        Assert.DoesNotContain("Off", report);
+        cgiLoadCaseCli inactive = new cgiLoadCaseCli();
+        inactive.setLoadCase("Case2", "LIVE", false);
+        cgiLoadCaseCli active = new cgiLoadCaseCli();
+        active.setLoadCase("Case1", "DEAD", true);
+        M.setLoadCases(new List<cgiLoadCaseCli> { active, inactive });
+        Assert.Equal(20, Row(Report(M, "sum"), "Sum", "Support reactions", 2)[2], 6);
+    }
+
+    [Fact]
+    public void CantileverTipTakesTheSpringAndTheShearDeformation()
     {
         cgiCaseLoadCli loads = new cgiCaseLoadCli();
         loads.addNodalLoad(Nodal(2, -10, 1));
@@ -124,6 +153,10 @@ public class cgiSolverBlazeTests
         double d = -10 / (3 * 29000 * 100 / Math.Pow(120, 3) + 5);
         Assert.Equal(d, Row(report, "Comb1", "Node displacements", 2)[2], 5);
         Assert.Equal(-5 * d, Row(report, "Comb1", "Support reactions", 2)[2], 4);
+        cgiSolverBlazeClass M = Model(10, 0, "111001", null, 0, 10, false, loads);
+        M.setAnalysisOptions(false, 10, 0.01, 20, true, false, 1);
+        report = Report(M, "shear");
+        Assert.Equal(-10 * Math.Pow(120, 3) / (3 * 29000 * 100) - 10 * 120 / (29000 / 2.6 * 5), Row(report, "Comb1", "Node displacements", 2)[2], 5);
     }
 
     [Fact]
