@@ -6,6 +6,8 @@ partial class Module1
 {
     private static readonly object lowMemory = new object();
     private static ulong lowAddress = 0x10000000;
+    private const int PROT_READ_WRITE = 0x1 | 0x2;
+    private const int MAP_PRIVATE_ANONYMOUS_FIXED_NOREPLACE = 0x02 | 0x20 | 0x100000;
 
     [DllImport("libc")]
     private static extern unsafe void* mmap(void* addr, nuint length, int prot, int flags, int fd, nint offset);
@@ -27,7 +29,7 @@ partial class Module1
                 }
                 byte* hint = (byte*)lowAddress;
                 lowAddress += step;
-                byte* p = (byte*)mmap(hint, (nuint)length, 3, 0x100022, -1, 0);
+                byte* p = (byte*)mmap(hint, (nuint)length, PROT_READ_WRITE, MAP_PRIVATE_ANONYMOUS_FIXED_NOREPLACE, -1, 0);
                 if (p == hint)
                 {
                     *(ulong*)p = length;
