@@ -168,7 +168,8 @@ namespace cgiSolverBlazeCli
                     }
                 }
                 double[] N = new double[members.Length];
-                double[] d = solve(assemble(members, N, n), springs, F, restrained);
+                double[,] K = assemble(members, N, n);
+                double[] d = solve(K, springs, F, restrained);
                 if (comb->pDelta != 0)
                 {
                     bool converged = false;
@@ -178,7 +179,8 @@ namespace cgiSolverBlazeCli
                         {
                             N[e] = endForces(members[e], N[e], d, q[e])[3];
                         }
-                        double[] next = solve(assemble(members, N, n), springs, F, restrained);
+                        K = assemble(members, N, n);
+                        double[] next = solve(K, springs, F, restrained);
                         double change = 0;
                         double largest = 0;
                         for (int r = 0; r < n; r++)
@@ -194,7 +196,6 @@ namespace cgiSolverBlazeCli
                         throw new InvalidOperationException("Load combination " + name + ": P-Delta analysis did not converge in " + maxIterations + " iterations");
                     }
                 }
-                double[,] K = assemble(members, N, n);
                 var displacements = new List<double[]>();
                 for (int r = 0; r < n / 3; r++)
                 {
