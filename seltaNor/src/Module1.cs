@@ -14,8 +14,7 @@ internal partial class Module1
         {
             count = (*(int*)((long)self + 12) - *(int*)((long)self + 8)) / 264;
         }
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -80,8 +79,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 24;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     internal static unsafe uint baw(std.gu* self)
@@ -96,8 +94,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 12) - *(int*)((long)self + 8)) / 24;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -147,8 +144,7 @@ internal partial class Module1
     internal static unsafe pribeniaNodalLoad* bba(std.gu* self, pribeniaNodalLoad* _Ptr, uint _Count, pribeniaNodalLoad* _Val)
     {
         bsi(_Ptr, _Count, _Val, (std.jl*)((long)self + 4));
-        pribeniaNodalLoad* result = (pribeniaNodalLoad*)((long)_Ptr + (int)(_Count * 24U));
-        return result;
+        return (pribeniaNodalLoad*)((long)_Ptr + (int)(_Count * 24U));
     }
 
     internal static unsafe std.jl* bbd(std.jl* self)
@@ -174,8 +170,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 40;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     internal static unsafe uint bbg(std.gv* self)
@@ -190,8 +185,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 12) - *(int*)((long)self + 8)) / 40;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -241,8 +235,7 @@ internal partial class Module1
     internal static unsafe pribeniaPointLoad* bbk(std.gv* self, pribeniaPointLoad* _Ptr, uint _Count, pribeniaPointLoad* _Val)
     {
         bsj(_Ptr, _Count, _Val, (std.jp*)((long)self + 4));
-        pribeniaPointLoad* result = (pribeniaPointLoad*)((long)_Ptr + (int)(_Count * 40U));
-        return result;
+        return (pribeniaPointLoad*)((long)_Ptr + (int)(_Count * 40U));
     }
 
     [SpecialName]
@@ -263,8 +256,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 56;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     internal static unsafe uint bbq(std.gw* self)
@@ -279,8 +271,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 12) - *(int*)((long)self + 8)) / 56;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -330,8 +321,7 @@ internal partial class Module1
     internal static unsafe pribeniaLineLoad* bbu(std.gw* self, pribeniaLineLoad* _Ptr, uint _Count, pribeniaLineLoad* _Val)
     {
         bsk(_Ptr, _Count, _Val, (std.jt*)((long)self + 4));
-        pribeniaLineLoad* result = (pribeniaLineLoad*)((long)_Ptr + (int)(_Count * 56U));
-        return result;
+        return (pribeniaLineLoad*)((long)_Ptr + (int)(_Count * 56U));
     }
 
     [SpecialName]
@@ -352,8 +342,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 24;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     internal static unsafe uint bca(std.gx* self)
@@ -368,8 +357,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 12) - *(int*)((long)self + 8)) / 24;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -419,8 +407,7 @@ internal partial class Module1
     internal static unsafe pribeniaShellLoad* bce(std.gx* self, pribeniaShellLoad* _Ptr, uint _Count, pribeniaShellLoad* _Val)
     {
         bsl(_Ptr, _Count, _Val, (std.jx*)((long)self + 4));
-        pribeniaShellLoad* result = (pribeniaShellLoad*)((long)_Ptr + (int)(_Count * 24U));
-        return result;
+        return (pribeniaShellLoad*)((long)_Ptr + (int)(_Count * 24U));
     }
 
     [SpecialName]
@@ -441,8 +428,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 48;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     internal static unsafe uint bck(std.gy* self)
@@ -457,8 +443,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 12) - *(int*)((long)self + 8)) / 48;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -508,8 +493,7 @@ internal partial class Module1
     internal static unsafe pribeniaAreaload* bco(std.gy* self, pribeniaAreaload* _Ptr, uint _Count, pribeniaAreaload* _Val)
     {
         bsm(_Ptr, _Count, _Val, (std.kb*)((long)self + 4));
-        pribeniaAreaload* result = (pribeniaAreaload*)((long)_Ptr + (int)(_Count * 48U));
-        return result;
+        return (pribeniaAreaload*)((long)_Ptr + (int)(_Count * 48U));
     }
 
     [SpecialName]
@@ -594,8 +578,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 320;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -645,8 +628,7 @@ internal partial class Module1
     internal static unsafe pribeniaMaterial* bdi(std.ig* self, pribeniaMaterial* _Ptr, uint _Count, pribeniaMaterial* _Val)
     {
         bsn(_Ptr, _Count, _Val, (std.lj*)((long)self + 4));
-        pribeniaMaterial* result = (pribeniaMaterial*)((long)_Ptr + (int)(_Count * 320U));
-        return result;
+        return (pribeniaMaterial*)((long)_Ptr + (int)(_Count * 320U));
     }
 
     internal static unsafe std.lj* bdl(std.lj* self)
@@ -672,8 +654,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 352;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -723,8 +704,7 @@ internal partial class Module1
     internal static unsafe pribeniaSection* bdr(std.ih* self, pribeniaSection* _Ptr, uint _Count, pribeniaSection* _Val)
     {
         bso(_Ptr, _Count, _Val, (std.ln*)((long)self + 4));
-        pribeniaSection* result = (pribeniaSection*)((long)_Ptr + (int)(_Count * 352U));
-        return result;
+        return (pribeniaSection*)((long)_Ptr + (int)(_Count * 352U));
     }
 
     internal static unsafe std.ln* bdu(std.ln* self)
@@ -750,8 +730,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 272;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -801,8 +780,7 @@ internal partial class Module1
     internal static unsafe pribeniaThickness* bea(std.ii* self, pribeniaThickness* _Ptr, uint _Count, pribeniaThickness* _Val)
     {
         bsp(_Ptr, _Count, _Val, (std.ls*)((long)self + 4));
-        pribeniaThickness* result = (pribeniaThickness*)((long)_Ptr + (int)(_Count * 272U));
-        return result;
+        return (pribeniaThickness*)((long)_Ptr + (int)(_Count * 272U));
     }
 
     internal static unsafe std.ls* bed(std.ls* self)
@@ -828,8 +806,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 72;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -879,8 +856,7 @@ internal partial class Module1
     internal static unsafe pribeniaSupport* bej(std.ij* self, pribeniaSupport* _Ptr, uint _Count, pribeniaSupport* _Val)
     {
         bsq(_Ptr, _Count, _Val, (std.lw*)((long)self + 4));
-        pribeniaSupport* result = (pribeniaSupport*)((long)_Ptr + (int)(_Count * 72U));
-        return result;
+        return (pribeniaSupport*)((long)_Ptr + (int)(_Count * 72U));
     }
 
     internal static unsafe std.lw* bem(std.lw* self)
@@ -906,8 +882,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 80;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -957,8 +932,7 @@ internal partial class Module1
     internal static unsafe pribeniaSpring* bes(std.ik* self, pribeniaSpring* _Ptr, uint _Count, pribeniaSpring* _Val)
     {
         bsr(_Ptr, _Count, _Val, (std.ma*)((long)self + 4));
-        pribeniaSpring* result = (pribeniaSpring*)((long)_Ptr + (int)(_Count * 80U));
-        return result;
+        return (pribeniaSpring*)((long)_Ptr + (int)(_Count * 80U));
     }
 
     internal static unsafe std.ma* bev(std.ma* self)
@@ -984,8 +958,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 136;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1035,8 +1008,7 @@ internal partial class Module1
     internal static unsafe pribeniaRelease* bfb(std.il* self, pribeniaRelease* _Ptr, uint _Count, pribeniaRelease* _Val)
     {
         bss(_Ptr, _Count, _Val, (std.me*)((long)self + 4));
-        pribeniaRelease* result = (pribeniaRelease*)((long)_Ptr + (int)(_Count * 136U));
-        return result;
+        return (pribeniaRelease*)((long)_Ptr + (int)(_Count * 136U));
     }
 
     internal static unsafe std.me* bfe(std.me* self)
@@ -1062,8 +1034,7 @@ internal partial class Module1
             count = (*(int*)((long)self + 16) - *(int*)((long)self + 8)) / 40;
         }
 
-        uint result = (uint)count;
-        return result;
+        return (uint)count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1113,8 +1084,7 @@ internal partial class Module1
     internal static unsafe pribeniaNode* bfk(std.im* self, pribeniaNode* _Ptr, uint _Count, pribeniaNode* _Val)
     {
         bst(_Ptr, _Count, _Val, (std.mi*)((long)self + 4));
-        pribeniaNode* result = (pribeniaNode*)((long)_Ptr + (int)(_Count * 40U));
-        return result;
+        return (pribeniaNode*)((long)_Ptr + (int)(_Count * 40U));
     }
 
     internal static unsafe std.mi* bfn(std.mi* self)
