@@ -1,5 +1,5 @@
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using std;
 
 partial class Module1
 {
@@ -64,7 +64,7 @@ partial class Module1
         return h;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
+    [SpecialName]
     internal static unsafe std.mm* bfw(std.mm* h, std.mm* s)
     {
 		return h;
@@ -131,7 +131,7 @@ partial class Module1
         return h;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
+    [SpecialName]
     internal static unsafe std.mq* bgf(std.mq* h, std.mq* s)
     {
 		return h;
@@ -198,7 +198,7 @@ partial class Module1
         return h;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
+    [SpecialName]
     internal static unsafe std.mu* bgo(std.mu* h, std.mu* s)
     {
 		return h;
@@ -274,7 +274,7 @@ partial class Module1
         return h;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
+    [SpecialName]
     internal static unsafe std.my* bgy(std.my* h, std.my* s)
     {
 		return h;
@@ -350,7 +350,7 @@ partial class Module1
         return h;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
+    [SpecialName]
     internal static unsafe std.nc* bhi(std.nc* h, std.nc* s)
     {
 		return h;
@@ -426,7 +426,7 @@ partial class Module1
         return h;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
+    [SpecialName]
     internal static unsafe std.ng* bhs(std.ng* h, std.ng* s)
     {
 		return h;
