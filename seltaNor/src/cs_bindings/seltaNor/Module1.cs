@@ -446,7 +446,7 @@ partial class Module1
         bta(_First, _Last, ((std.jh*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bhw(std.jh* h, pribeniaLoadCombItem* _Ptr, uint _param1)
+    internal static unsafe void bhw(std.jh* h, pribeniaLoadCombItem* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -470,7 +470,7 @@ partial class Module1
         btc(_First, _Last, ((std.jl*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bid(std.jl* h, pribeniaNodalLoad* _Ptr, uint _param1)
+    internal static unsafe void bid(std.jl* h, pribeniaNodalLoad* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -494,7 +494,7 @@ partial class Module1
         bth(_First, _Last, ((std.jp*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bik(std.jp* h, pribeniaPointLoad* _Ptr, uint _param1)
+    internal static unsafe void bik(std.jp* h, pribeniaPointLoad* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -518,7 +518,7 @@ partial class Module1
         btm(_First, _Last, ((std.jt*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bir(std.jt* h, pribeniaLineLoad* _Ptr, uint _param1)
+    internal static unsafe void bir(std.jt* h, pribeniaLineLoad* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -542,7 +542,7 @@ partial class Module1
         btr(_First, _Last, ((std.jx*)((byte*)h + 4)));
     }
 
-    internal static unsafe void biy(std.jx* h, pribeniaShellLoad* _Ptr, uint _param1)
+    internal static unsafe void biy(std.jx* h, pribeniaShellLoad* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -566,7 +566,7 @@ partial class Module1
         btw(_First, _Last, ((std.kb*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bjf(std.kb* h, pribeniaAreaload* _Ptr, uint _param1)
+    internal static unsafe void bjf(std.kb* h, pribeniaAreaload* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -604,7 +604,7 @@ partial class Module1
         bub(_First, _Last, ((std.lj*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bjp(std.lj* h, pribeniaMaterial* _Ptr, uint _param1)
+    internal static unsafe void bjp(std.lj* h, pribeniaMaterial* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -628,7 +628,7 @@ partial class Module1
         bug(_First, _Last, ((std.ln*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bjw(std.ln* h, pribeniaSection* _Ptr, uint _param1)
+    internal static unsafe void bjw(std.ln* h, pribeniaSection* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -652,7 +652,7 @@ partial class Module1
         bul(_First, _Last, ((std.ls*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bkd(std.ls* h, pribeniaThickness* _Ptr, uint _param1)
+    internal static unsafe void bkd(std.ls* h, pribeniaThickness* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -676,7 +676,7 @@ partial class Module1
         buq(_First, _Last, ((std.lw*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bkk(std.lw* h, pribeniaSupport* _Ptr, uint _param1)
+    internal static unsafe void bkk(std.lw* h, pribeniaSupport* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -700,7 +700,7 @@ partial class Module1
         buv(_First, _Last, ((std.ma*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bkr(std.ma* h, pribeniaSpring* _Ptr, uint _param1)
+    internal static unsafe void bkr(std.ma* h, pribeniaSpring* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -724,7 +724,7 @@ partial class Module1
         bva(_First, _Last, ((std.me*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bky(std.me* h, pribeniaRelease* _Ptr, uint _param1)
+    internal static unsafe void bky(std.me* h, pribeniaRelease* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -748,7 +748,7 @@ partial class Module1
         bvf(_First, _Last, ((std.mi*)((byte*)h + 4)));
     }
 
-    internal static unsafe void blf(std.mi* h, pribeniaNode* _Ptr, uint _param1)
+    internal static unsafe void blf(std.mi* h, pribeniaNode* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -772,7 +772,7 @@ partial class Module1
         bvk(_First, _Last, ((std.mm*)((byte*)h + 4)));
     }
 
-    internal static unsafe void blm(std.mm* h, pribeniaBeam* _Ptr, uint _param1)
+    internal static unsafe void blm(std.mm* h, pribeniaBeam* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -796,7 +796,7 @@ partial class Module1
         bvp(_First, _Last, ((std.mq*)((byte*)h + 4)));
     }
 
-    internal static unsafe void blt(std.mq* h, pribeniaShell4* _Ptr, uint _param1)
+    internal static unsafe void blt(std.mq* h, pribeniaShell4* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -820,7 +820,7 @@ partial class Module1
         bvu(_First, _Last, ((std.mu*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bma(std.mu* h, pribeniaBrick* _Ptr, uint _param1)
+    internal static unsafe void bma(std.mu* h, pribeniaBrick* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -844,7 +844,7 @@ partial class Module1
         bvz(_First, _Last, ((std.my*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bmh(std.my* h, pribeniaLoadCase* _Ptr, uint _param1)
+    internal static unsafe void bmh(std.my* h, pribeniaLoadCase* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -868,7 +868,7 @@ partial class Module1
         bwe(_First, _Last, ((std.nc*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bmo(std.nc* h, pribeniaLoadComb* _Ptr, uint _param1)
+    internal static unsafe void bmo(std.nc* h, pribeniaLoadComb* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -892,7 +892,7 @@ partial class Module1
         bwj(_First, _Last, ((std.ng*)((byte*)h + 4)));
     }
 
-    internal static unsafe void bmv(std.ng* h, pribeniaCaseLoad* _Ptr, uint _param1)
+    internal static unsafe void bmv(std.ng* h, pribeniaCaseLoad* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
