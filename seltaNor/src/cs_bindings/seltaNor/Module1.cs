@@ -433,7 +433,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaLoadCombItem *>
+        std::vector<pribeniaLoadCombItem>
     */
 
     internal static unsafe uint bht(std.gt* h)
@@ -457,7 +457,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaNodalLoad *>
+        std::vector<pribeniaNodalLoad>
     */
 
     internal static unsafe uint bhz(std.gu* h)
@@ -481,7 +481,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaPointLoad *>
+        std::vector<pribeniaPointLoad>
     */
 
     internal static unsafe uint big(std.gv* h)
@@ -505,7 +505,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaLineLoad *>
+        std::vector<pribeniaLineLoad>
     */
 
     internal static unsafe uint bin(std.gw* h)
@@ -529,7 +529,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaShellLoad *>
+        std::vector<pribeniaShellLoad>
     */
 
     internal static unsafe uint biu(std.gx* h)
@@ -553,7 +553,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaAreaload *>
+        std::vector<pribeniaAreaload>
     */
 
     internal static unsafe uint bjb(std.gy* h)
@@ -916,7 +916,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaNodalLoad*>
+        std::vector<pribeniaNodalLoad>
     */
 
     internal static unsafe std.jo* avv(std.jo* h, pribeniaNodalLoad* _Ptr, std._Container_base* _Pvector)
@@ -931,7 +931,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaPointLoad*>
+        std::vector<pribeniaPointLoad>
     */
 
     internal static unsafe std.js* avx(std.js* h, pribeniaPointLoad* _Ptr, std._Container_base* _Pvector)
@@ -946,7 +946,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaLineLoad*>
+        std::vector<pribeniaLineLoad>
     */
 
     internal static unsafe std.jw* avz(std.jw* h, pribeniaLineLoad* _Ptr, std._Container_base* _Pvector)
@@ -961,7 +961,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaShellLoad*>
+        std::vector<pribeniaShellLoad>
     */
 
     internal static unsafe std.ka* awb(std.ka* h, pribeniaShellLoad* _Ptr, std._Container_base* _Pvector)
@@ -976,7 +976,7 @@ partial class Module1
     }
 
     /*
-        std::vector<pribeniaAreaload*>
+        std::vector<pribeniaAreaload>
     */
 
     internal static unsafe std.ke* awd(std.ke* h, pribeniaAreaload* _Ptr, std._Container_base* _Pvector)
