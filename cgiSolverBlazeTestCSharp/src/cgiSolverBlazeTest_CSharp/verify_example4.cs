@@ -136,7 +136,7 @@ namespace cgiSolverBlazeTestCSharp
             int resultSets = 20;
             M.setAnalysisOptions(saveMessages, maxIterations, tolerance, resultSets, false, true, 1);
             var saveFilePath = @"c:\temp\Verify-Example4.r3a";
-            bool rsave = M.saveDocument(saveFilePath);
+            M.saveDocument(saveFilePath);
             bool r = M.runStaticAnalysis();
             if (!r)
             {
