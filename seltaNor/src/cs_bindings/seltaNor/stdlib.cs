@@ -143,7 +143,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaLoadCombItem* btb(uint _Count, int _param1)
+    internal static unsafe pribeniaLoadCombItem* btb(uint _Count, int _Hint)
     {
         return allocate<pribeniaLoadCombItem>(_Count);
     }
@@ -166,7 +166,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaNodalLoad* btg(uint _Count, int _param1)
+    internal static unsafe pribeniaNodalLoad* btg(uint _Count, int _Hint)
     {
         return allocate<pribeniaNodalLoad>(_Count);
     }
@@ -204,7 +204,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaPointLoad* btl(uint _Count, int _param1)
+    internal static unsafe pribeniaPointLoad* btl(uint _Count, int _Hint)
     {
         return allocate<pribeniaPointLoad>(_Count);
     }
@@ -242,7 +242,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaLineLoad* btq(uint _Count, int _param1)
+    internal static unsafe pribeniaLineLoad* btq(uint _Count, int _Hint)
     {
         return allocate<pribeniaLineLoad>(_Count);
     }
@@ -280,7 +280,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaShellLoad* btv(uint _Count, int _param1)
+    internal static unsafe pribeniaShellLoad* btv(uint _Count, int _Hint)
     {
         return allocate<pribeniaShellLoad>(_Count);
     }
@@ -318,7 +318,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaAreaload* bua(uint _Count, int _param1)
+    internal static unsafe pribeniaAreaload* bua(uint _Count, int _Hint)
     {
         return allocate<pribeniaAreaload>(_Count);
     }
@@ -356,7 +356,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaMaterial* buf(uint _Count, int _param1)
+    internal static unsafe pribeniaMaterial* buf(uint _Count, int _Hint)
     {
         return allocate<pribeniaMaterial>(_Count);
     }
@@ -394,7 +394,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaSection* buk(uint _Count, int _param1)
+    internal static unsafe pribeniaSection* buk(uint _Count, int _Hint)
     {
         return allocate<pribeniaSection>(_Count);
     }
@@ -432,7 +432,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaThickness* bup(uint _Count, int _param1)
+    internal static unsafe pribeniaThickness* bup(uint _Count, int _Hint)
     {
         return allocate<pribeniaThickness>(_Count);
     }
@@ -470,7 +470,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaSupport* buu(uint _Count, int _param1)
+    internal static unsafe pribeniaSupport* buu(uint _Count, int _Hint)
     {
         return allocate<pribeniaSupport>(_Count);
     }
@@ -508,7 +508,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaSpring* buz(uint _Count, int _param1)
+    internal static unsafe pribeniaSpring* buz(uint _Count, int _Hint)
     {
         return allocate<pribeniaSpring>(_Count);
     }
@@ -546,7 +546,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaRelease* bve(uint _Count, int _param1)
+    internal static unsafe pribeniaRelease* bve(uint _Count, int _Hint)
     {
         return allocate<pribeniaRelease>(_Count);
     }
@@ -584,7 +584,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaNode* bvj(uint _Count, int _param1)
+    internal static unsafe pribeniaNode* bvj(uint _Count, int _Hint)
     {
         return allocate<pribeniaNode>(_Count);
     }
@@ -622,7 +622,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaBeam* bvo(uint _Count, int _param1)
+    internal static unsafe pribeniaBeam* bvo(uint _Count, int _Hint)
     {
         return allocate<pribeniaBeam>(_Count);
     }
@@ -660,7 +660,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaShell4* bvt(uint _Count, int _param1)
+    internal static unsafe pribeniaShell4* bvt(uint _Count, int _Hint)
     {
         return allocate<pribeniaShell4>(_Count);
     }
@@ -693,7 +693,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaBrick* bvy(uint _Count, int _param1)
+    internal static unsafe pribeniaBrick* bvy(uint _Count, int _Hint)
     {
         return allocate<pribeniaBrick>(_Count);
     }
@@ -721,7 +721,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaLoadCase* bwd(uint _Count, int _param1)
+    internal static unsafe pribeniaLoadCase* bwd(uint _Count, int _Hint)
     {
         return allocate<pribeniaLoadCase>(_Count);
     }
@@ -749,7 +749,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaLoadComb* bwi(uint _Count, int _param1)
+    internal static unsafe pribeniaLoadComb* bwi(uint _Count, int _Hint)
     {
         return allocate<pribeniaLoadComb>(_Count);
     }
@@ -781,7 +781,7 @@ partial class Module1
         throw new InvalidOperationException("vector<T> too long");
     }
 
-    internal static unsafe pribeniaCaseLoad* bwn(uint _Count, int _param1)
+    internal static unsafe pribeniaCaseLoad* bwn(uint _Count, int _Hint)
     {
         return allocate<pribeniaCaseLoad>(_Count);
     }
