@@ -106,7 +106,7 @@ namespace cgiSolverBlazeCli
                     {
                         first<pribeniaLoadCombItem>(items)[j] = list[j];
                     }
-                    *((int*)items + 3) += list.Count * 264;
+                    *((int*)items + 3) += list.Count * sizeof(pribeniaLoadCombItem);
                 }
             }
         }
